@@ -382,7 +382,7 @@ partial class MainForm
         // 
         // titleBar
         // 
-        this.titleBar.Image = AppResources.TitleBar();
+        this.titleBar.Image = AppResources.TitleBar;
         this.titleBar.Location = new System.Drawing.Point(0, 0);
         this.titleBar.Name = "titleBar";
         this.titleBar.Size = new System.Drawing.Size(1008, 27);
@@ -396,7 +396,7 @@ partial class MainForm
         // 
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        this.BackgroundImage = AppResources.Background();
+        this.BackgroundImage = AppResources.Background;
         this.ClientSize = new System.Drawing.Size(1008, 582);
         this.ControlBox = false;
         this.Controls.Add(this.titleBar);

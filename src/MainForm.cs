@@ -92,6 +92,7 @@ public sealed partial class MainForm : Form
         MessageBus.SubscribeLobby(this.RefreshUserList);
         MessageBus.SubscribeLobby(this.AppendChat);
         MessageBus.SubscribeGame(this.OnPlayerExited);
+        MessageBus.SubscribeGame(this.OnKicked);
 
         // Data is loaded only if no entries are present yet.
         if (AppData.Entries.Count == 0)

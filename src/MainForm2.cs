@@ -2144,7 +2144,7 @@ public sealed class MainForm2 : Form
         writer.WriteLine();
 
         List<int> humanOrder = new List<int>();
-        for (int color = 0; color < 8; color++)
+        for (int color = 1; color < 9; color++)
         {
             for (int i = 0; i < humanPlayers.Count; i++)
             {

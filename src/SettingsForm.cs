@@ -795,7 +795,7 @@ public sealed class SettingsForm : Form
 				}
 			}
 			DebugLog.Write("Applying Settings to settings.dat");
-            bool flag = AppConfig.GetInstance().Save(num, num2, num3, cbRenderer.Checked, cbModelScaling.Checked, tbFiltering.Value, tbAnisotropic.Value, cbKey.Checked, cbPalette.Checked, cbLanguage.Checked, !cbVsync.Checked, num4, num5);
+            bool flag = AppConfig.GetInstance().Save(num, num2, num3, cbRenderer.Checked, cbModelScaling.Checked, tbFiltering.Value, tbAnisotropic.Value, cbKey.Checked, !cbPalette.Checked, cbLanguage.Checked, !cbVsync.Checked, num4, num5);
             // A failed save still goes on to change the game files and close the dialog.
             if (!flag)
             {
