@@ -176,6 +176,7 @@ public sealed class LobbyServer
         {
             room = new Room { Name = fields[1], Channel = client.Channel, Host = client };
             room.Members.Add(client);
+            client.Room = room;
             rooms.Add(room);
         }
         string group = fields.Length > 8 ? fields[8] : client.Group;
