@@ -21,12 +21,7 @@ public class LobbyFixture
         Sample.NewGameFolder();
         Server.Start();
         Connect();
-        Form = Ui.Run(() =>
-        {
-            MainForm created = new MainForm();
-            created.Show();
-            return created;
-        });
+        Form = Ui.Show(() => new MainForm());
     }
 
     public void Connect()

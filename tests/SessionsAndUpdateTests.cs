@@ -10,12 +10,7 @@ public class SessionsAndUpdateTests
     private string[] OpenSessions()
     {
         AppPaths.LoadSessions();
-        ReorderForm form = Ui.Run(() =>
-        {
-            ReorderForm created = new ReorderForm();
-            created.Show();
-            return created;
-        });
+        ReorderForm form = Ui.Show(() => new ReorderForm());
         return Ui.Run(() => Ui.Get<ListBox>(form, "listBox").Items.Cast<string>().ToArray());
     }
 

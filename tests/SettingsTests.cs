@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,21 +9,10 @@ public class SettingsTests
 
     private SettingsForm Open()
     {
-        form = Ui.Run(() =>
-        {
-            SettingsForm created = new SettingsForm();
-            created.Show();
-            return created;
-        });
-        return form;
+        return form = Ui.Show(() => new SettingsForm());
     }
 
     private T Control<T>(string name) { return Ui.Get<T>(form, name); }
-
-    private static void NextStart()
-    {
-        typeof(AppConfig).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-    }
 
     [Fact]
     public void OpensWithDefaultsAndSlidersUpdateTheirNumbers()
@@ -68,7 +56,7 @@ public class SettingsTests
         Assert.Equal(File.ReadAllBytes(folder + "rabbitD3D9.dll.bkp"), File.ReadAllBytes(folder + "rabbitD3D9.dll"));
         Assert.Equal(AppResources.GetDdrawDll(), File.ReadAllBytes(folder + "ddraw.dll"));
 
-        NextStart();
+        Sample.NextStart();
         Open();
         Assert.Equal(4, Ui.Run(() => Control<TrackBar>("tbMusicVolume").Value));
         Assert.Equal(1, Ui.Run(() => Control<TrackBar>("tbFiltering").Value));
@@ -116,7 +104,7 @@ public class SettingsTests
     public void ConfigReadsKeysAsSavedAndDefaultsTheRest()
     {
         File.WriteAllText(folder + "settings.dat", "; comment\nAnisotropic = 5\nWidth=800\nHeight=600\nPlayerName=ann\n");
-        NextStart();
+        Sample.NextStart();
         bool saved;
         Assert.Equal(5, AppConfig.GetInstance().GetAnisotropicLevel());
         Assert.Equal(0.7, AppConfig.GetInstance().GetEffectVolume());
@@ -126,13 +114,13 @@ public class SettingsTests
 
         // Save keeps the keys it does not write, such as the player name.
         Assert.True(AppConfig.GetInstance().Save(0.5, 0.5, 0.5, true, false, 0, 0, false, false, true, false, 640, 480));
-        NextStart();
+        Sample.NextStart();
         Assert.Equal("ann", AppPaths.PlayerName);
         Assert.True(AppConfig.GetInstance().IsRendererEnabled());
         Assert.Equal("640x480", AppConfig.GetInstance().GetResolution(true, out saved));
 
         File.Delete(folder + "settings.dat");
-        NextStart();
+        Sample.NextStart();
         Assert.Equal(string.Empty, AppConfig.GetInstance().GetResolution(false, out saved));
         Assert.False(saved);
     }

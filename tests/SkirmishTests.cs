@@ -11,13 +11,7 @@ public class SkirmishTests
 
     private MainForm2 Open()
     {
-        form = Ui.Run(() =>
-        {
-            MainForm2 created = new MainForm2();
-            created.Show();
-            return created;
-        });
-        return form;
+        return form = Ui.Show(() => new MainForm2());
     }
 
     private T Control<T>(string name) { return Ui.Get<T>(form, name); }

@@ -44,6 +44,19 @@ public static class Ui
     }
 
     /// <summary>
+    /// Creates a form on the UI thread and shows it.
+    /// </summary>
+    public static T Show<T>(Func<T> create) where T : Form
+    {
+        return Run(() =>
+        {
+            T form = create();
+            form.Show();
+            return form;
+        });
+    }
+
+    /// <summary>
     /// Starts an action that may open a modal dialog, without waiting for it.
     /// </summary>
     public static void Start(Action action)
@@ -117,9 +130,17 @@ public static class Sample
         AppPaths.GameDirectory = folder;
         AppPaths.BasePath = folder;
         Directory.SetCurrentDirectory(folder);
-        typeof(AppConfig).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        NextStart();
         AppData.Load();
         return folder;
+    }
+
+    /// <summary>
+    /// Drops the settings instance, so the settings file is read again as on the next start.
+    /// </summary>
+    public static void NextStart()
+    {
+        typeof(AppConfig).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
     }
 
     private static void Copy(string from, string to)
