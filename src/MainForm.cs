@@ -566,7 +566,7 @@ public sealed partial class MainForm : Form
         if (gameList.SelectedIndex > -1)
         {
             RoomEntry entry = MessageBus.Rooms()[gameList.SelectedIndex];
-            if (entry.IsLocked())
+            if (entry.IsExternal())
             {
                 hostLabel.Text = "Host: CLNSRVR.dll";
             }
@@ -594,7 +594,7 @@ public sealed partial class MainForm : Form
                 groupLabel.Text = StringTable.Get(-1820180818) + entry.Owner() + StringTable.Get(-1820180842);
             }
 
-            if (entry.IsExternal())
+            if (entry.IsLocked())
             {
                 passwordLabel.Text = "Password: Needed";
             }

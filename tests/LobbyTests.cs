@@ -229,18 +229,24 @@ public class LobbyTests : IClassFixture<LobbyFixture>
             Assert.Contains("[DED] Beta *Passworded Game*", Items("gameList"));
             Assert.Contains("CLNSRVR-Gamma", Items("gameList"));
 
-            Ui.Run(() =>
+            string[] labels = Ui.Run(() =>
             {
+                Func<string> info = () => Control<Label>("hostLabel").Text + "|" + Control<Label>("passwordLabel").Text;
                 Control<ListBox>("gameList").SelectedItem = "[DED] Beta *Passworded Game*";
+                string beta = info();
                 Ui.Click(form, "OnHostButtonClick");
                 Control<ListBox>("gameList").SelectedItem = "CLNSRVR-Gamma";
+                string gamma = info();
                 Ui.Click(form, "OnHostButtonClick");
                 Control<ListBox>("gameList").SelectedIndex = -1;
                 Ui.Click(form, "OnHostButtonClick");
+                return new[] { beta, gamma };
             });
-            string[] chat = Items("chatList");
-            Assert.Equal(new[] { "Game is full", "Why do you want to join this game? ... this is not a DTA game", "Select a game" },
-                chat.Skip(chat.Length - 3).ToArray());
+            Assert.Equal(new[] { "Host: WOLSERVER.dll|Password: Needed", "Host: CLNSRVR.dll|Password: None" }, labels);
+            string[] chat = Items("chatList").Reverse().Take(3).ToArray();
+            Assert.Equal("Select a game", chat[0]);
+            Assert.StartsWith("Why do you want to join this game?", chat[1]);
+            Assert.Equal("Game is full", chat[2]);
             Assert.True(Ui.Run(() => form.Visible));
         }
     }
