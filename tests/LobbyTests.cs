@@ -106,13 +106,6 @@ public class LobbyTests : IClassFixture<LobbyFixture>
         Ui.WaitFor(() => Control<ListBox>(list).Items.Cast<object>().Any(i => i.ToString().EndsWith(text)));
     }
 
-    private GameForm WaitForGame()
-    {
-        GameForm game = null;
-        Ui.WaitFor(() => (game = Application.OpenForms.OfType<GameForm>().FirstOrDefault()) != null && game.Visible);
-        return game;
-    }
-
     private static void Close(GameForm game)
     {
         game.Invoke(new Action(game.Close));
@@ -159,7 +152,7 @@ public class LobbyTests : IClassFixture<LobbyFixture>
                 dialog.DialogResult = DialogResult.OK;
             });
 
-            GameForm game = WaitForGame();
+            GameForm game = Ui.WaitForForm<GameForm>();
             Assert.False(Ui.Run(() => form.Visible));
             string[] listed = bob.Expect("GAMES", "Alpha").Split('\u0003');
             Assert.Equal(new[] { "Alpha", string.Empty, AppPaths.Channel, AppPaths.Group, "4", "True", "False", "False" }, listed.Skip(2).ToArray());
@@ -207,7 +200,7 @@ public class LobbyTests : IClassFixture<LobbyFixture>
             Assert.Equal("Port: 6", Ui.Run(() => Control<Label>("portLabel").Text));
 
             Ui.Run(() => Ui.Click(form, "OnHostButtonClick"));
-            GameForm game = WaitForGame();
+            GameForm game = Ui.WaitForForm<GameForm>();
             bob.Expect("READY", "joined");
             Assert.False(Ui.Run(() => form.Visible));
 
@@ -262,7 +255,7 @@ public class LobbyTests : IClassFixture<LobbyFixture>
             Control<ListBox>("gameList").SelectedItem = "Kick";
             Ui.Click(form, "OnHostButtonClick");
         });
-        GameForm game = WaitForGame();
+        GameForm game = Ui.WaitForForm<GameForm>();
 
         bob.Dispose();
         Ui.WaitFor(() => form.Visible);
