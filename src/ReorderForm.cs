@@ -229,8 +229,8 @@ public sealed class ReorderForm : Form
             if (AppPaths.SessionIndexList.Count == AppPaths.Sessions.Count)
             {
                 int indx = AppPaths.SessionIndexList[i];
-                // Each item reads "Title (Type)". The OK handler parses this format to recover the
-                // title.
+                // Each item reads "Title (Type)". The OK handler matches this text to find the
+                // session.
                 this.listBox.Items.Add(
                     AppPaths.Sessions[indx].Title + " (" +
                     AppPaths.Sessions[indx].Type + ")");
@@ -314,17 +314,16 @@ public sealed class ReorderForm : Form
         for (int i = 0; i < this.listBox.Items.Count; i++)
         {
             string str = this.listBox.Items[i].ToString();
-            // The title is the text before the first '(' minus the separating space. "Rivers
-            // (Quiz)" gives "Rivers". A title that itself contains '(' is cut short and matches no
-            // session.
-            string title = str.Substring(0, str.IndexOf('(') - 1);
             for (int j = 0; j < AppPaths.Sessions.Count; j++)
             {
-                // Every session with this title is added, so sessions that share a title each add
-                // more than one index.
-                if (title == AppPaths.Sessions[j].Title)
+                // The item matches the session it was listed for, by the whole "Title (Type)" text
+                // that Form_Load writes, so a title may hold '(' and sessions that share a title
+                // are told apart by type. Each index is added once.
+                if (str == AppPaths.Sessions[j].Title + " (" + AppPaths.Sessions[j].Type + ")"
+                    && !AppPaths.SessionIndexList.Contains(j))
                 {
                     AppPaths.SessionIndexList.Add(j);
+                    break;
                 }
             }
         }

@@ -14,12 +14,17 @@ public class SessionsAndUpdateTests
         return Ui.Run(() => Ui.Get<ListBox>(form, "listBox").Items.Cast<string>().ToArray());
     }
 
+    private void WriteSessionFiles(params string[] names)
+    {
+        Directory.CreateDirectory(folder + "Files");
+        foreach (string name in names)
+            File.WriteAllText(folder + "Files/" + name, string.Empty);
+    }
+
     [Fact]
     public void SessionsMoveAndOkKeepsTheOrderForTheNextStart()
     {
-        Directory.CreateDirectory(folder + "Files");
-        foreach (string name in new[] { "Rivers.quiz", "Capitals.test", "Alpha.quiz" })
-            File.WriteAllText(folder + "Files/" + name, string.Empty);
+        WriteSessionFiles("Rivers.quiz", "Capitals.test", "Alpha.quiz");
 
         AppPaths.LoadSessions();
         ReorderForm form = Ui.Run(() =>
@@ -52,9 +57,25 @@ public class SessionsAndUpdateTests
     }
 
     [Fact]
+    public void SessionsSharingATitleOrWithAParenthesisInItKeepTheChosenOrder()
+    {
+        WriteSessionFiles("Map (old).quiz", "Rivers.quiz", "Rivers.test");
+
+        AppPaths.LoadSessions();
+        ReorderForm form = Ui.Show(() => new ReorderForm());
+        Ui.Run(() =>
+        {
+            Ui.Get<ListBox>(form, "listBox").SelectedIndex = 2;
+            Ui.Click(form, "up_Click");
+            Ui.Click(form, "ok_Click");
+        });
+        Assert.Equal(new[] { 0, 2, 1 }, AppPaths.SessionIndexList);
+    }
+
+    [Fact]
     public void EmptyFilesFolderGivesAnEmptyList()
     {
-        Directory.CreateDirectory(folder + "Files");
+        WriteSessionFiles();
         Assert.Empty(OpenSessions());
     }
 
