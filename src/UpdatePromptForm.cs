@@ -32,6 +32,7 @@ public sealed class UpdatePromptForm : Form
     {
         InitializeComponent();
         this.Icon = AppResources.Icon;
+        player = new SoundPlayer(AppResources.Button_On);
         ThemeChanged();
     }
 
@@ -46,7 +47,7 @@ public sealed class UpdatePromptForm : Form
         // The cast to double keeps the fraction before rounding. Math.Round rounds halves to even,
         // so 1536 bytes (1.5) shows 2 and 2560 bytes (2.5) also shows 2.
         lbFileLength.Text = string.Format(lbFileLength.Text, Math.Round((fileSizeByte / (double)1024)));
-        // Only this constructor creates the player that the OK and Cancel hover handlers play.
+        // Both constructors create the player that the OK and Cancel hover handlers play.
         player =new SoundPlayer(AppResources.Button_On);
         fileName = name;
         ThemeChanged();

@@ -92,5 +92,9 @@ public class SessionsAndUpdateTests
         prompt = Ui.WaitForForm<UpdatePromptForm>();
         Ui.Run(() => Ui.Get<Button>(prompt, "cancelButton").PerformClick());
         Ui.WaitFor(() => code == 1);
+
+        // A prompt built without a file plays the hover sound too.
+        UpdatePromptForm plain = Ui.Show(() => new UpdatePromptForm());
+        Ui.Run(() => Ui.Click(plain, "okButton_MouseEnter"));
     }
 }
