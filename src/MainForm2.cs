@@ -2087,7 +2087,7 @@ public sealed class MainForm2 : Form
     /// <summary>
     /// Writes the spawn files for the given map, starts the game and waits until it has exited.
     /// </summary>
-    /// <param name="mapPath">Path of the map file.</param>
+    /// <param name="mapPath">Path of the map file, relative to the game folder.</param>
     private void WriteSpawnFilesAndLaunch(string mapPath)
     {
         string spawnMapPath = AppPaths.GameDirectory + StringTable.Get(-1820190358);
@@ -2101,7 +2101,7 @@ public sealed class MainForm2 : Form
         if (File.Exists(spawnIniPath))
             File.Delete(spawnIniPath);
 
-        if (!File.Exists(mapPath))
+        if (!File.Exists(AppPaths.GameDirectory + mapPath))
         {
             new MessageDialog(StringTable.Get(-1820190385) + Environment.NewLine + mapPath, StringTable.Get(-1820190542), MessageBoxButtons.OK).ShowDialog();
             // Leaves through ReturnToMenu, which sets DialogResult and so ends the form.
@@ -2109,7 +2109,7 @@ public sealed class MainForm2 : Form
             return;
         }
 
-        File.Copy(mapPath, spawnMapPath);
+        File.Copy(AppPaths.GameDirectory + mapPath, spawnMapPath);
 
         StreamWriter writer = new StreamWriter(File.Create(spawnIniPath));
         writer.WriteLine(StringTable.Get(-1820190577));
@@ -2275,7 +2275,7 @@ public sealed class MainForm2 : Form
         DebugLog.Write(StringTable.Get(-1820189254));
 
         Process gameProcess = new Process();
-        gameProcess.StartInfo.FileName = StringTable.Get(-1820189213);
+        gameProcess.StartInfo.FileName = AppPaths.GameDirectory + StringTable.Get(-1820189213);
         gameProcess.StartInfo.UseShellExecute = false;
         gameProcess.StartInfo.Arguments = StringTable.Get(-1820189204) + AppPaths.GameDirectory + StringTable.Get(-1820189188);
         gameProcess.Start();

@@ -152,6 +152,18 @@ public class SkirmishTests
     }
 
     [Fact]
+    public void StartGameFromAnotherWorkingFolderTakesMapAndGameFromTheGameFolder()
+    {
+        string args = LogGameArguments();
+        Open();
+        Directory.SetCurrentDirectory(Path.GetTempPath());
+
+        Ui.Start(() => Ui.Click(form, "StartGame"));
+        Ui.WaitFor(() => File.Exists(args));
+        Assert.Equal(File.ReadAllText(folder + "Maps/Desert/dune.map"), File.ReadAllText(folder + "-1820190358"));
+    }
+
+    [Fact]
     public void HumanOnTheLastColourKeepsPlayerOneAndTheAiComesSecond()
     {
         LogGameArguments();
