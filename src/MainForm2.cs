@@ -1896,10 +1896,15 @@ public sealed class MainForm2 : Form
         // ending "abc.xyz" keeps "abc.", so this fits three-letter extensions.
         previewPath = previewPath.Substring(0, previewPath.Length - 3) + StringTable.Get(-1820191210);
 
+        Image previousImage = panelBorderTop.Image;
         if (File.Exists(AppPaths.GameDirectory + previewPath))
             panelBorderTop.Image = Image.FromFile(AppPaths.GameDirectory + previewPath);
         else
             panelBorderTop.Image = AppResources.NoPreview;
+
+        // Each preview is a new image, so the one it replaces is released with its file.
+        if (previousImage != null)
+            previousImage.Dispose();
     }
 
     /// <summary>
@@ -2325,13 +2330,13 @@ public sealed class MainForm2 : Form
                 return StringTable.Get(-1820189526);
             case 2:
                 return StringTable.Get(-1820189520);
-            case 4:
+            case 3:
                 return StringTable.Get(-1820189508);
-            case 5:
+            case 4:
                 return StringTable.Get(-1820189559);
-            case 6:
+            case 5:
                 return StringTable.Get(-1820189546);
-            case 7:
+            case 6:
                 return StringTable.Get(-1820189540);
             default:
                 return StringTable.Get(-1820193902) + index;
