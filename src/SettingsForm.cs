@@ -686,10 +686,10 @@ public sealed class SettingsForm : Form
 
         if (Environment.OSVersion.Platform == PlatformID.Win32NT)
 		{
-			// Any OS version string without an "8" lands here. The check of the ddraw.dll removal
-			// below reads cbVsync.Checked before it is forced to true, so the order matters.
-			// Because it ends checked, save never writes ddraw.dll on these systems.
-			if (!Environment.OSVersion.VersionString.Contains("8"))
+			// Windows 7 and earlier (before version 6.2, Windows 8) land here. The check of the
+			// ddraw.dll removal below reads cbVsync.Checked before it is forced to true, so the
+			// order matters. Because it ends checked, save never writes ddraw.dll on these systems.
+			if (Environment.OSVersion.Version < new Version(6, 2))
 			{
 				base.ClientSize = new Size(base.ClientSize.Width, base.ClientSize.Height - 35);
 				lblVsync.Enabled = false;
@@ -705,7 +705,7 @@ public sealed class SettingsForm : Form
 				}
 				cbVsync.Checked = true;
 			}
-			if (Environment.OSVersion.VersionString.Contains("8")
+			if (Environment.OSVersion.Version >= new Version(6, 2)
 				|| AppPaths.CompatibilityMode)
 			{
 				if (AppPaths.ForceOpenGl)
