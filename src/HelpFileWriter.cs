@@ -23,22 +23,23 @@ public static class HelpFileWriter
             }
             DebugLog.Write("Session file creation: File is not exist");
 
-            StreamWriter file = new StreamWriter(AppPaths.BasePath + StringTable.Get(-1820154540));
-            file.WriteLine(StringTable.Get(-1820154665));
-            file.WriteLine(StringTable.Get(-1820154838));
-            file.WriteLine(StringTable.Get(-1820154877));
-            file.WriteLine(string.Empty);
-            file.WriteLine(StringTable.Get(-1820154856));
-            // BasePath is joined without a separator, so it must already end with one.
-            file.WriteLine(
-                "Directory: " + AppPaths.BasePath + "Files");
-            file.WriteLine(string.Empty);
-            file.WriteLine(StringTable.Get(-1820154766));
-            file.WriteLine(StringTable.Get(-1820154812));
-            file.WriteLine(StringTable.Get(-1820154789));
-            file.WriteLine(StringTable.Get(-1820152918));
-            file.WriteLine(StringTable.Get(-1820152957));
-            file.Close();
+            using (StreamWriter file = new StreamWriter(AppPaths.BasePath + StringTable.Get(-1820154540)))
+            {
+                file.WriteLine(StringTable.Get(-1820154665));
+                file.WriteLine(StringTable.Get(-1820154838));
+                file.WriteLine(StringTable.Get(-1820154877));
+                file.WriteLine(string.Empty);
+                file.WriteLine(StringTable.Get(-1820154856));
+                // BasePath is joined without a separator, so it must already end with one.
+                file.WriteLine(
+                    "Directory: " + AppPaths.BasePath + "Files");
+                file.WriteLine(string.Empty);
+                file.WriteLine(StringTable.Get(-1820154766));
+                file.WriteLine(StringTable.Get(-1820154812));
+                file.WriteLine(StringTable.Get(-1820154789));
+                file.WriteLine(StringTable.Get(-1820152918));
+                file.WriteLine(StringTable.Get(-1820152957));
+            }
         }
         catch
         {

@@ -113,41 +113,43 @@ public static class ShellHelpers
         argument = prefix + value + StringTable.bcu(-1820187292);
 
         //open registry key
-        RegistryKey key = Registry.ClassesRoot.OpenSubKey(StringTable.bcu(-1820182788));
-        // A launch needs the key and its default value; otherwise nothing happens.
-        if (key != null && key.ValueCount > 0 && key.GetValue(string.Empty) != null)
+        using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(StringTable.bcu(-1820182788)))
         {
-            //ensure it's valid
-            string command = (string)key.GetValue(string.Empty);
-            // A placeholder is swapped for the argument; without one the argument is appended
-            // after a separator.
-            if (command.Contains(StringTable.bcu(-1820182818)))
+            // A launch needs the key and its default value; otherwise nothing happens.
+            if (key != null && key.ValueCount > 0 && key.GetValue(string.Empty) != null)
             {
-                command = command.Replace(StringTable.bcu(-1820182818), argument);
-            }
-            else
-            {
-                command = command + StringTable.bcu(-1820188283) + argument;
-            }
+                //ensure it's valid
+                string command = (string)key.GetValue(string.Empty);
+                // A placeholder is swapped for the argument; without one the argument is appended
+                // after a separator.
+                if (command.Contains(StringTable.bcu(-1820182818)))
+                {
+                    command = command.Replace(StringTable.bcu(-1820182818), argument);
+                }
+                else
+                {
+                    command = command + StringTable.bcu(-1820188283) + argument;
+                }
 
-            //extract file path and arguments
-            string filePath, arguments;
-            if (command[0] == '\"')
-            {
-                //split at second quote
-                filePath = command.Substring(0, command.Substring(1).IndexOf('\"') + 2).Trim();
-                arguments = command.Substring(command.Substring(1).IndexOf('\"') + 2).TrimStart();
-            }
-            else
-            {
-                filePath = command.Substring(0, command.IndexOf(StringTable.bcu(-1820188283))).Trim();
-                arguments = command.Substring(command.IndexOf(StringTable.bcu(-1820188283))).Trim();
-            }
+                //extract file path and arguments
+                string filePath, arguments;
+                if (command[0] == '\"')
+                {
+                    //split at second quote
+                    filePath = command.Substring(0, command.Substring(1).IndexOf('\"') + 2).Trim();
+                    arguments = command.Substring(command.Substring(1).IndexOf('\"') + 2).TrimStart();
+                }
+                else
+                {
+                    filePath = command.Substring(0, command.IndexOf(StringTable.bcu(-1820188283))).Trim();
+                    arguments = command.Substring(command.IndexOf(StringTable.bcu(-1820188283))).Trim();
+                }
 
-            //if file exists, trigger result
-            if (new FileInfo(filePath.Trim('\"')).Exists)
-            {
-                Process.Start(filePath, arguments);
+                //if file exists, trigger result
+                if (new FileInfo(filePath.Trim('\"')).Exists)
+                {
+                    Process.Start(filePath, arguments);
+                }
             }
         }
     }
