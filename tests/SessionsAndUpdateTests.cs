@@ -94,7 +94,10 @@ public class SessionsAndUpdateTests
         Ui.WaitFor(() => code == 1);
 
         // A prompt built without a file plays the hover sound too.
-        UpdatePromptForm plain = Ui.Show(() => new UpdatePromptForm());
-        Ui.Run(() => Ui.Click(plain, "okButton_MouseEnter"));
+        Ui.Run(() =>
+        {
+            using (UpdatePromptForm plain = new UpdatePromptForm())
+                Ui.Click(plain, "okButton_MouseEnter");
+        });
     }
 }
