@@ -220,16 +220,16 @@ public sealed partial class MainForm : Form
             // OnNewGameClick stored.
             DebugLog.Write("Mission: Skirmish Battle- registered");
 
-            var lunch = new List<object>();
-            lunch.Add(room);
-            lunch.Add(true);
-            lunch.Add(newGameMode);
-            lunch.Add(newGameMax);
-            lunch.Add(newGamePassword);
-            lunch.Add(newGameName);
-            lunch.Add(AppPaths.Channel);
+            var hostLaunch = new List<object>();
+            hostLaunch.Add(room);
+            hostLaunch.Add(true);
+            hostLaunch.Add(newGameMode);
+            hostLaunch.Add(newGameMax);
+            hostLaunch.Add(newGamePassword);
+            hostLaunch.Add(newGameName);
+            hostLaunch.Add(AppPaths.Channel);
 
-            var hostThread = new Thread(() => LaunchGame(lunch.ToArray()));
+            var hostThread = new Thread(() => LaunchGame(hostLaunch.ToArray()));
             hostThread.Start();
 
             Hide();
@@ -242,18 +242,18 @@ public sealed partial class MainForm : Form
     /// <summary>
     /// This runs on the worker thread and blocks until the game form closes.
     /// </summary>
-    private void LaunchGame(object[] s)
+    private void LaunchGame(object[] launch)
     {
-        string New = (string)s[0];
-        bool Brush = (bool)s[1];
-        bool dir = (bool)s[2];
-        int ships = (int)s[3];
-        string pass = (string)s[4];
-        string name = (string)s[5];
-        string mod = (string)s[6];
+        string room = (string)launch[0];
+        bool host = (bool)launch[1];
+        bool mode = (bool)launch[2];
+        int count = (int)launch[3];
+        string password = (string)launch[4];
+        string name = (string)launch[5];
+        string hostValue = (string)launch[6];
         
-        GameForm test = new GameForm(New, Brush, dir, ships, pass, name, mod);
-        test.ShowDialog();
+        GameForm game = new GameForm(room, host, mode, count, password, name, hostValue);
+        game.ShowDialog();
     }
 
     private void RefreshGameList()
@@ -270,24 +270,24 @@ public sealed partial class MainForm : Form
         {
             // Prefixes stack in this order. For example, an external, locked room named Alpha from
             // another group shows as "CLNSRVR-[DED] Alpha *Passworded Game*".
-            string bss = entry.GameName();
+            string title = entry.GameName();
 
             if (entry.Owner() != AppPaths.Group)
             {
-                bss = bss.Insert(0, "[DED] ");
+                title = title.Insert(0, "[DED] ");
             }
 
             if (entry.IsLocked() == true)
             {
-                bss = bss.Insert(bss.Length, " *Passworded Game*");
+                title = title.Insert(title.Length, " *Passworded Game*");
             }
 
             if (entry.IsExternal())
             {
-                bss = bss.Insert(0, "CLNSRVR-");
+                title = title.Insert(0, "CLNSRVR-");
             }
 
-            gameList.Items.Add(bss);
+            gameList.Items.Add(title);
         }
     }
 
@@ -351,9 +351,9 @@ public sealed partial class MainForm : Form
         }
 
         userList.Items.Clear();
-        foreach (string i in MessageBus.Users)
+        foreach (string user in MessageBus.Users)
         {
-            userList.Items.Add(i);
+            userList.Items.Add(user);
         }
     }
 
@@ -418,9 +418,9 @@ public sealed partial class MainForm : Form
     private bool IsGameRunning()
     {
         //check for game instance
-        var p = Process.GetProcessesByName(StringTable.Get(-1820182111));
+        var processes = Process.GetProcessesByName(StringTable.Get(-1820182111));
 
-        if (p.Length > 0)
+        if (processes.Length > 0)
         {
             new MessageDialog("Game instance detected. Close Game Before you can host a game" + Environment.NewLine 
                 + "Warning: Never attempt to Run multiple instances of Universal Launcher", "Game Instance Running",
@@ -461,33 +461,33 @@ public sealed partial class MainForm : Form
                 }
             }
 
-            string pp = "SKRMSH" + CreateRoomNumber();
+            string room = "SKRMSH" + CreateRoomNumber();
 
             // The password is logged only as "****", or as empty when none was entered.
             DebugLog.Write(string.Format("New Game Info-  Name: {0}  Max: {1}  Random: {2}  Pass: {3}  PPP: {4}",
                 newGameName, newGameMax, newGameMode,
-                string.IsNullOrEmpty(newGamePassword) ? string.Empty : "****", pp));
+                string.IsNullOrEmpty(newGamePassword) ? string.Empty : "****", room));
 
             //add description of game to UI;
             chatList.Items.Add("Waiting for Players to join [" + newGameName + "] - Click Ready to start game");
 
             MessageBus.Send(StringTable.Get(-1820182403) + AppPaths.UserName + StringTable.Get(-1820182450));
 
-            SendChat("/join " + pp);
+            SendChat("/join " + room);
         }
     }
 
     private string CreateRoomNumber()
     {
-        string rrr = string.Empty;
+        string digits = string.Empty;
         var rand = new Random();
         for (int i = 0; i < 10; i++)
         {
             // Next(9) returns 0 to 8, so each of the ten digits falls in that range and the room
             // name is always "SKRMSH" plus ten digits.
-            rrr = rrr.Insert(0, Convert.ToString(rand.Next(9)));
+            digits = digits.Insert(0, Convert.ToString(rand.Next(9)));
         }
-        return rrr;
+        return digits;
     }
 
     private void OnExitClick(object sender, EventArgs e)
@@ -514,12 +514,8 @@ public sealed partial class MainForm : Form
         string first = message.Substring(0, 1);
         if (first != "/" && first != "!")
         {
-            int ss = 3;
-            char st = (char)ss;
-            string tt = Convert.ToString(st);
-
             // The table string becomes part of a format string, with the user name as {0}.
-            MessageBus.Send(message.Insert(0, string.Format("P" + tt + StringTable.Get(-1820180487), AppPaths.UserName)));
+            MessageBus.Send(message.Insert(0, string.Format("P" + MessageBus.Separator + StringTable.Get(-1820180487), AppPaths.UserName)));
         }
         else
         {
@@ -643,9 +639,9 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void JoinRoom(string p)
+    private void JoinRoom(string room)
     {
-        SendChat("/join " + p);
+        SendChat("/join " + room);
     }
 
     private void OnDragStart(object sender, MouseEventArgs e)
