@@ -34,11 +34,6 @@ public sealed class AppConfig
         return instance;
     }
 
-    public static AppConfig Current()
-    {
-        return GetInstance();
-    }
-
     private string Get(string key, string fallback)
     {
         string value;

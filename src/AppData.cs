@@ -10,14 +10,6 @@ public static class AppData
     public static List<MapEntry> Maps = new List<MapEntry>();
     public static List<string> MapCategories = new List<string>();
 
-    /// <summary>
-    /// The maps of the list; the same list as Maps.
-    /// </summary>
-    public static List<MapEntry> Entries
-    {
-        get { return Maps; }
-    }
-
     public static void Load()
     {
         Maps.Clear();

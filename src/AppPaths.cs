@@ -32,15 +32,7 @@ public static class AppPaths
     public static List<int> SessionIndexList = new List<int>();
 
     /// <summary>
-    /// The player name from the settings file; the lobby reads this one.
-    /// </summary>
-    public static string UserName
-    {
-        get { return AppConfig.GetInstance().GetPlayerName(); }
-    }
-
-    /// <summary>
-    /// The same player name; the skirmish screen reads this one.
+    /// The player name from the settings file.
     /// </summary>
     public static string PlayerName
     {

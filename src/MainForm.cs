@@ -95,7 +95,7 @@ public sealed partial class MainForm : Form
         MessageBus.SubscribeGame(this.OnKicked);
 
         // Data is loaded only if no entries are present yet.
-        if (AppData.Entries.Count == 0)
+        if (AppData.Maps.Count == 0)
         {
             AppData.Load();
         }
@@ -137,7 +137,7 @@ public sealed partial class MainForm : Form
         }
         if (channel == AppPaths.Channel)
         {
-            if (player != AppPaths.UserName)
+            if (player != AppPaths.PlayerName)
             {
                 DebugLog.Write("You have been kicked from the game by: " + currentRoom);
                 ShowWindow();
@@ -145,7 +145,7 @@ public sealed partial class MainForm : Form
             else
             {
                 DebugLog.Write("You have crashed the game");
-                new MessageDialog(StringTable.Get(-1820181505) + AppPaths.UserName + StringTable.Get(-1820181556), "Crashed", MessageBoxButtons.OK).ShowDialog();
+                new MessageDialog(StringTable.Get(-1820181505) + AppPaths.PlayerName + StringTable.Get(-1820181556), "Crashed", MessageBoxButtons.OK).ShowDialog();
                 
                 Environment.Exit(0);
             }
@@ -471,7 +471,7 @@ public sealed partial class MainForm : Form
             //add description of game to UI;
             chatList.Items.Add("Waiting for Players to join [" + newGameName + "] - Click Ready to start game");
 
-            MessageBus.Send(StringTable.Get(-1820182403) + AppPaths.UserName + StringTable.Get(-1820182450));
+            MessageBus.Send(StringTable.Get(-1820182403) + AppPaths.PlayerName + StringTable.Get(-1820182450));
 
             SendChat("/join " + room);
         }
@@ -494,7 +494,7 @@ public sealed partial class MainForm : Form
     {
         DebugLog.Write("User clicked Exit");
         // Disconnect runs first, because Environment.Exit ends the process without closing forms.
-        AppConfig.Current().Disconnect(AppPaths.Channel);
+        AppConfig.GetInstance().Disconnect(AppPaths.Channel);
         Environment.Exit(0);
     }
 
@@ -515,7 +515,7 @@ public sealed partial class MainForm : Form
         if (first != "/" && first != "!")
         {
             // The table string becomes part of a format string, with the user name as {0}.
-            MessageBus.Send(message.Insert(0, string.Format("P" + MessageBus.Separator + StringTable.Get(-1820180487), AppPaths.UserName)));
+            MessageBus.Send(message.Insert(0, string.Format("P" + MessageBus.Separator + StringTable.Get(-1820180487), AppPaths.PlayerName)));
         }
         else
         {

@@ -35,7 +35,7 @@ public static class Program
                 AppConfig config = AppConfig.GetInstance();
                 try
                 {
-                    MessageBus.Connect(config.GetServer(), config.GetPort(), AppPaths.UserName, AppPaths.Channel, AppPaths.Group);
+                    MessageBus.Connect(config.GetServer(), config.GetPort(), AppPaths.PlayerName, AppPaths.Channel, AppPaths.Group);
                 }
                 catch (SocketException ex)
                 {

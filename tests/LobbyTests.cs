@@ -26,7 +26,7 @@ public class LobbyFixture
 
     public void Connect()
     {
-        MessageBus.Connect("127.0.0.1", Server.Port, AppPaths.UserName, AppPaths.Channel, AppPaths.Group);
+        MessageBus.Connect("127.0.0.1", Server.Port, AppPaths.PlayerName, AppPaths.Channel, AppPaths.Group);
     }
 }
 
@@ -123,14 +123,14 @@ public class LobbyTests : IClassFixture<LobbyFixture>
     {
         using (RawClient bob = NewClient("bob"))
         {
-            Ui.WaitFor(() => Control<ListBox>("userList").Items.Contains("bob") && Control<ListBox>("userList").Items.Contains(AppPaths.UserName));
+            Ui.WaitFor(() => Control<ListBox>("userList").Items.Contains("bob") && Control<ListBox>("userList").Items.Contains(AppPaths.PlayerName));
 
             Ui.Run(() =>
             {
                 Control<TextBox>("chatInput").Text = "hello bob";
                 Ui.Click(form, "OnSendClick");
             });
-            bob.Expect("CHAT\u0003" + AppPaths.UserName + "\u0003", "hello bob");
+            bob.Expect("CHAT\u0003" + AppPaths.PlayerName + "\u0003", "hello bob");
 
             bob.Send("P", "hi there");
             WaitForItem("chatList", "] bob: hi there");
@@ -287,11 +287,11 @@ public class LobbyTests : IClassFixture<LobbyFixture>
     {
         using (RawClient bob = NewClient("bob"))
         {
-            AppConfig.Current().Disconnect(AppPaths.Channel);
+            AppConfig.GetInstance().Disconnect(AppPaths.Channel);
             Assert.Equal("USERS\u0003bob", bob.Expect("USERS\u0003bob"));
         }
         lobby.Connect();
-        Ui.WaitFor(() => Control<ListBox>("userList").Items.Contains(AppPaths.UserName));
+        Ui.WaitFor(() => Control<ListBox>("userList").Items.Contains(AppPaths.PlayerName));
     }
 
     [Fact]

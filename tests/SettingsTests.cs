@@ -110,7 +110,6 @@ public class SettingsTests
         Assert.Equal(0.7, AppConfig.GetInstance().GetEffectVolume());
         Assert.Equal("800x600", AppConfig.GetInstance().GetResolution(false, out saved));
         Assert.True(saved);
-        Assert.Same(AppConfig.GetInstance(), AppConfig.Current());
 
         // Save keeps the keys it does not write, such as the player name.
         Assert.True(AppConfig.GetInstance().Save(0.5, 0.5, 0.5, true, false, 0, 0, false, false, true, false, 640, 480));
