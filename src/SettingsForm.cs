@@ -675,7 +675,7 @@ public sealed class SettingsForm : Form
 		cbModelScaling.Checked = AppConfig.GetInstance().GetModelScaling();
 		cbLanguage.Checked = AppConfig.GetInstance().GetLanguageOption();
 		cbKey.Checked = AppConfig.GetInstance().GetKeyOption();
-		cbPalette.Checked = !Convert.ToBoolean(AppConfig.GetInstance().GetPaletteOption());
+		cbPalette.Checked = !AppConfig.GetInstance().GetPaletteOption();
 		// Safe mode means rabbitD3D9.dll is absent. Save deletes it when checked and restores it
 		// from the .bkp copy when unchecked.
 		cbSafeMode.Checked = !File.Exists(AppPaths.GameDirectory + "rabbitD3D9.dll");
@@ -725,23 +725,23 @@ public sealed class SettingsForm : Form
 
 	public void LoadResolutions()
 	{
-		List<string> list;
+		List<string> modes;
 		if (forceHighColor)
 		{
-			list = DisplayModeList.GetModes(640, 480, 32);
+			modes = DisplayModeList.GetModes(640, 480, 32);
 		}
 		else
 		{
-			list = DisplayModeList.GetModes(640, 480, 16);
+			modes = DisplayModeList.GetModes(640, 480, 16);
 		}
-		bool flag;
-		string str = AppConfig.GetInstance().GetResolution(AppConfig.GetInstance().IsRendererEnabled(), out flag);
-		cmbResolution.DataSource = list;
+		bool saved;
+		string resolution = AppConfig.GetInstance().GetResolution(AppConfig.GetInstance().IsRendererEnabled(), out saved);
+		cmbResolution.DataSource = modes;
 		// A stored resolution only selects an item on an exact string match. Otherwise the combo
 		// stays on the first bound item.
-		if (list.Contains(str))
+		if (modes.Contains(resolution))
 		{
-			cmbResolution.SelectedIndex = list.IndexOf(str);
+			cmbResolution.SelectedIndex = modes.IndexOf(resolution);
 		}
 	}
 
@@ -752,26 +752,26 @@ public sealed class SettingsForm : Form
 
 	private void SaveButton_Click(object sender, EventArgs e)
 	{
-		double num = (double)tbMusicVolume.Value / 10.0;
-		double num2 = (double)tbEffectVolume.Value / 10.0;
-		double num3 = (double)tbVoiceVolume.Value / 10.0;
+		double musicVolume = tbMusicVolume.Value / 10.0;
+		double effectVolume = tbEffectVolume.Value / 10.0;
+		double voiceVolume = tbVoiceVolume.Value / 10.0;
 		DebugLog.Write("Saving Settings");
-		int num4 = 0;
-		int num5 = 0;
+		int width = 0;
+		int height = 0;
 		// An item such as "1024x768" gives 1024 and 768. Non-numeric parts make Convert.ToInt32
 		// throw.
 		if (!cmbResolution.SelectedItem.ToString().Equals(string.Empty) && cmbResolution.SelectedItem.ToString().Contains("x"))
 		{
-			string[] array = cmbResolution.SelectedItem.ToString().Split('x');
-			if (array.Length == 2)
+			string[] size = cmbResolution.SelectedItem.ToString().Split('x');
+			if (size.Length == 2)
 			{
-				num4 = Convert.ToInt32(array[0]);
-				num5 = Convert.ToInt32(array[1]);
+				width = Convert.ToInt32(size[0]);
+				height = Convert.ToInt32(size[1]);
 			}
 		}
 		// A zero size means parsing failed. Nothing is saved and DialogResult stays unset, so the
 		// dialog stays open.
-		if (num4 == 0 || num5 == 0)
+		if (width == 0 || height == 0)
 		{
             DebugLog.Write("Unable to determine screen size");
             new MessageDialog("Bug: We are not able to determine the size of your screen, this is probably due to a resolution malfunction. Please restart your pc and check your screen options.", "Malfunction", MessageBoxButtons.OK).ShowDialog();
@@ -784,20 +784,19 @@ public sealed class SettingsForm : Form
 			{
 				DebugLog.Write("Rabbit Detected");
 				// On a 1920x1080 primary screen, 1920x1080 becomes 1914x1015.
-				if (num4 >= Screen.PrimaryScreen.Bounds.Width)
+				if (width >= Screen.PrimaryScreen.Bounds.Width)
 				{
-					Rectangle bounds = Screen.PrimaryScreen.Bounds;
-					num4 = bounds.Width - 6;
+					width = Screen.PrimaryScreen.Bounds.Width - 6;
 				}
-				if (num5 >= Screen.PrimaryScreen.Bounds.Height)
+				if (height >= Screen.PrimaryScreen.Bounds.Height)
 				{
-					num5 = Screen.PrimaryScreen.Bounds.Height - 65;
+					height = Screen.PrimaryScreen.Bounds.Height - 65;
 				}
 			}
 			DebugLog.Write("Applying Settings to settings.dat");
-            bool flag = AppConfig.GetInstance().Save(num, num2, num3, cbRenderer.Checked, cbModelScaling.Checked, tbFiltering.Value, tbAnisotropic.Value, cbKey.Checked, !cbPalette.Checked, cbLanguage.Checked, !cbVsync.Checked, num4, num5);
+            bool saved = AppConfig.GetInstance().Save(musicVolume, effectVolume, voiceVolume, cbRenderer.Checked, cbModelScaling.Checked, tbFiltering.Value, tbAnisotropic.Value, cbKey.Checked, !cbPalette.Checked, cbLanguage.Checked, !cbVsync.Checked, width, height);
             // A failed save still goes on to change the game files and close the dialog.
-            if (!flag)
+            if (!saved)
             {
                 new MessageDialog("BUG: Cannot save settings!", "Ops!", MessageBoxButtons.OK).ShowDialog();
                 DebugLog.Write("Unable to save settings!");
@@ -856,11 +855,11 @@ public sealed class SettingsForm : Form
             ActivationState state;
             // The mode is picked from the clamped size. 640x480 gives RESO_800, 800x600 gives
             // RESO_1024 (the width is below 1024), and 1024x768 gives RESO_KEEP.
-            if (num4 < 800 || num5 < 600)
+            if (width < 800 || height < 600)
             {
                 state = ActivationState.RESO_800;
             }
-            else if (num4 < 1024 || num5 < 720) {
+            else if (width < 1024 || height < 720) {
                 state = ActivationState.RESO_1024;
             }
             else
