@@ -21,7 +21,7 @@ public static class AppPaths
     public static Color ButtonTextColor = Color.FromArgb(0, 185, 0);
     public static Color SelectedTextColor = Color.LimeGreen;
     public static Color TextColor = Color.FromArgb(0, 185, 0);
-    public static Color ListbBoxColor = Color.Lime;
+    public static Color ListBoxColor = Color.Lime;
 
     public static bool InGame;
     public static bool IsGameRunning;

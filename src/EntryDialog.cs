@@ -51,7 +51,7 @@ public class EntryDialog : Form
     {
         Controls.Add(new Label { Text = caption, AutoSize = true, Location = new Point(10, top + 3) });
         input.BackColor = Color.Black;
-        input.ForeColor = AppPaths.ListbBoxColor;
+        input.ForeColor = AppPaths.ListBoxColor;
         input.Location = new Point(100, top);
         input.Size = new Size(150, 20);
         Controls.Add(input);

@@ -20,7 +20,7 @@ public sealed class ReorderForm : Form
     private Button cancel;
     private Button titleButton;
     private Label caption;
-    private SoundPlayer player;
+    private SoundPlayer clickSound;
     private bool isMouseDown;
     private Point mouseDownPoint;
 
@@ -220,20 +220,20 @@ public sealed class ReorderForm : Form
     {
         //Initialize listbox
         this.listBox.Items.Clear();
-        // The hover handlers play this player, so it must exist before any button is entered.
-        this.player = new SoundPlayer(AppResources.Button_On);
+        // The hover handlers play this sound, so it must exist before any button is entered.
+        this.clickSound = new SoundPlayer(AppResources.Button_On);
         for (int i = 0; i < AppPaths.Sessions.Count; i++)
         {
             // The saved order is used only when it has exactly one entry per session. Otherwise
             // sessions are listed in their stored order.
             if (AppPaths.SessionIndexList.Count == AppPaths.Sessions.Count)
             {
-                int indx = AppPaths.SessionIndexList[i];
+                int index = AppPaths.SessionIndexList[i];
                 // Each item reads "Title (Type)". The OK handler matches this text to find the
                 // session.
                 this.listBox.Items.Add(
-                    AppPaths.Sessions[indx].Title + " (" +
-                    AppPaths.Sessions[indx].Type + ")");
+                    AppPaths.Sessions[index].Title + " (" +
+                    AppPaths.Sessions[index].Type + ")");
             }
             else
             {
@@ -251,13 +251,13 @@ public sealed class ReorderForm : Form
         cancel.ForeColor = AppPaths.ButtonTextColor;
         sessions.ForeColor = AppPaths.TextColor;
         caption.ForeColor = AppPaths.TextColor;
-        this.listBox.ForeColor = AppPaths.ListbBoxColor;
+        this.listBox.ForeColor = AppPaths.ListBoxColor;
     }
     private void up_MouseEnter(object sender, EventArgs e)
     {
         this.up.BackgroundImage = AppResources.BGR_Wide_Button_On_Image;
         this.up.ForeColor = AppPaths.SelectedTextColor;
-        player.Play();
+        clickSound.Play();
     }
 
     private void up_MouseLeave(object sender, EventArgs e)
@@ -270,7 +270,7 @@ public sealed class ReorderForm : Form
     {
         this.down.BackgroundImage = AppResources.BGR_Wide_Button_On_Image;
         this.down.ForeColor = AppPaths.SelectedTextColor;
-        player.Play();
+        clickSound.Play();
     }
 
     private void down_MouseLeave(object sender, EventArgs e)
@@ -283,7 +283,7 @@ public sealed class ReorderForm : Form
     {
         this.ok.BackgroundImage = AppResources.BGR_Wide_Button_On_Image;
         this.ok.ForeColor = AppPaths.SelectedTextColor;
-        player.Play();
+        clickSound.Play();
     }
 
     private void ok_MouseLeave(object sender, EventArgs e)
@@ -296,7 +296,7 @@ public sealed class ReorderForm : Form
     {
         this.cancel.BackgroundImage = AppResources.BGR_Wide_Button_On_Image;
         this.cancel.ForeColor = AppPaths.SelectedTextColor;
-        player.Play();
+        clickSound.Play();
     }
 
     private void cancel_MouseLeave(object sender, EventArgs e)
@@ -313,13 +313,13 @@ public sealed class ReorderForm : Form
 
         for (int i = 0; i < this.listBox.Items.Count; i++)
         {
-            string str = this.listBox.Items[i].ToString();
+            string item = this.listBox.Items[i].ToString();
             for (int j = 0; j < AppPaths.Sessions.Count; j++)
             {
                 // The item matches the session it was listed for, by the whole "Title (Type)" text
                 // that Form_Load writes, so a title may hold '(' and sessions that share a title
                 // are told apart by type. Each index is added once.
-                if (str == AppPaths.Sessions[j].Title + " (" + AppPaths.Sessions[j].Type + ")"
+                if (item == AppPaths.Sessions[j].Title + " (" + AppPaths.Sessions[j].Type + ")"
                     && !AppPaths.SessionIndexList.Contains(j))
                 {
                     AppPaths.SessionIndexList.Add(j);
@@ -343,13 +343,13 @@ public sealed class ReorderForm : Form
             // A snapshot of the items is taken first, because the first assignment overwrites the
             // item above. The snapshot supplies the old value. With [A,B,C] and B selected, the
             // result is [B,A,C].
-            ListBox.ObjectCollection mSelect = new ListBox.ObjectCollection(new ListBox());
+            ListBox.ObjectCollection snapshot = new ListBox.ObjectCollection(new ListBox());
             for (int i = 0; i < this.listBox.Items.Count; i++)
             {
-                mSelect.Add(this.listBox.Items[i]);
+                snapshot.Add(this.listBox.Items[i]);
             }
             listBox.Items[listBox.SelectedIndex - 1] = listBox.Items[listBox.SelectedIndex];
-            listBox.Items[listBox.SelectedIndex] = mSelect[listBox.SelectedIndex - 1];
+            listBox.Items[listBox.SelectedIndex] = snapshot[listBox.SelectedIndex - 1];
             // The selection follows the moved item.
             listBox.SelectedIndex = listBox.SelectedIndex - 1;
         }
@@ -361,15 +361,15 @@ public sealed class ReorderForm : Form
         // item.
         if (listBox.Items.Count > 1 && listBox.SelectedIndex >= 0 && listBox.SelectedIndex < listBox.Items.Count - 1)
         {
-            ListBox.ObjectCollection mSelect = new ListBox.ObjectCollection(new ListBox());
+            ListBox.ObjectCollection snapshot = new ListBox.ObjectCollection(new ListBox());
             for (int i = 0; i < this.listBox.Items.Count; i++)
             {
-                mSelect.Add(this.listBox.Items[i]);
+                snapshot.Add(this.listBox.Items[i]);
             }
             // With [A,B,C] and B selected, the result is [A,C,B], and the selection moves to index
             // 2.
             listBox.Items[listBox.SelectedIndex + 1] = listBox.Items[listBox.SelectedIndex];
-            listBox.Items[listBox.SelectedIndex] = mSelect[listBox.SelectedIndex + 1];
+            listBox.Items[listBox.SelectedIndex] = snapshot[listBox.SelectedIndex + 1];
             listBox.SelectedIndex = listBox.SelectedIndex + 1;
         }
     }
