@@ -14,12 +14,12 @@ public sealed class UpdatePromptForm : Form
 
     private IContainer components;
     private Button titleButton;
-    private Label lbFileSize;
+    private Label lbFileName;
     private LinkLabel lbEvroviaWebSite;
     private Button okButton;
     private Button cancelButton;
     private Label lbFileLength;
-    private SoundPlayer player;
+    private SoundPlayer clickSound;
     private bool isMouseDown;
     private Point mouseDownPoint;
     private string fileName = string.Empty;
@@ -32,8 +32,8 @@ public sealed class UpdatePromptForm : Form
     {
         InitializeComponent();
         this.Icon = AppResources.Icon;
-        player = new SoundPlayer(AppResources.Button_On);
-        ThemeChanged();
+        clickSound = new SoundPlayer(AppResources.Button_On);
+        ApplyTheme();
     }
 
     /// <summary>
@@ -43,14 +43,14 @@ public sealed class UpdatePromptForm : Form
     public UpdatePromptForm(string name, int fileSizeByte)
     {
         InitializeComponent();            
-        lbFileSize.Text = string.Format(lbFileSize.Text, name);
+        lbFileName.Text = string.Format(lbFileName.Text, name);
         // The cast to double keeps the fraction before rounding. Math.Round rounds halves to even,
         // so 1536 bytes (1.5) shows 2 and 2560 bytes (2.5) also shows 2.
         lbFileLength.Text = string.Format(lbFileLength.Text, Math.Round((fileSizeByte / (double)1024)));
-        // Both constructors create the player that the OK and Cancel hover handlers play.
-        player =new SoundPlayer(AppResources.Button_On);
+        // Both constructors create the sound that the OK and Cancel hover handlers play.
+        clickSound = new SoundPlayer(AppResources.Button_On);
         fileName = name;
-        ThemeChanged();
+        ApplyTheme();
     }
 
     #endregion Constructor
@@ -68,7 +68,7 @@ public sealed class UpdatePromptForm : Form
     {
         ComponentResourceManager resources = new ComponentResourceManager(typeof(UpdatePromptForm));
         this.titleButton = new Button();
-        this.lbFileSize = new Label();
+        this.lbFileName = new Label();
         this.lbEvroviaWebSite = new LinkLabel();
         this.okButton = new Button();
         this.cancelButton = new Button();
@@ -86,24 +86,24 @@ public sealed class UpdatePromptForm : Form
         this.titleButton.Size = new Size(234, 27);
         this.titleButton.TabIndex = 0;
         this.titleButton.UseVisualStyleBackColor = true;
-        this.titleButton.MouseDown += new MouseEventHandler(this.DownFileSizeForm_MouseDown);
-        this.titleButton.MouseMove += new MouseEventHandler(this.DownFileSizeForm_MouseMove);
-        this.titleButton.MouseUp += new MouseEventHandler(this.DownFileSizeForm_MouseUp);
+        this.titleButton.MouseDown += new MouseEventHandler(this.Form_MouseDown);
+        this.titleButton.MouseMove += new MouseEventHandler(this.Form_MouseMove);
+        this.titleButton.MouseUp += new MouseEventHandler(this.Form_MouseUp);
         // 
-        // lbFileSize
+        // lbFileName
         // 
-        this.lbFileSize.AutoSize = true;
-        this.lbFileSize.BackColor = Color.Transparent;
-        this.lbFileSize.Font = new Font(StringTable.Get(-1820171050), 8.25F);
-        this.lbFileSize.ForeColor = Color.FromArgb(0, 185, 0);
-        this.lbFileSize.Location = new Point(12, 42);
-        this.lbFileSize.Name = StringTable.Get(-1820153926);
-        this.lbFileSize.Size = new Size(191, 32);
-        this.lbFileSize.TabIndex = 1;
-        this.lbFileSize.Text = StringTable.Get(-1820153970);
-        this.lbFileSize.MouseDown += new MouseEventHandler(this.DownFileSizeForm_MouseDown);
-        this.lbFileSize.MouseMove += new MouseEventHandler(this.DownFileSizeForm_MouseMove);
-        this.lbFileSize.MouseUp += new MouseEventHandler(this.DownFileSizeForm_MouseUp);
+        this.lbFileName.AutoSize = true;
+        this.lbFileName.BackColor = Color.Transparent;
+        this.lbFileName.Font = new Font(StringTable.Get(-1820171050), 8.25F);
+        this.lbFileName.ForeColor = Color.FromArgb(0, 185, 0);
+        this.lbFileName.Location = new Point(12, 42);
+        this.lbFileName.Name = StringTable.Get(-1820153926);
+        this.lbFileName.Size = new Size(191, 32);
+        this.lbFileName.TabIndex = 1;
+        this.lbFileName.Text = StringTable.Get(-1820153970);
+        this.lbFileName.MouseDown += new MouseEventHandler(this.Form_MouseDown);
+        this.lbFileName.MouseMove += new MouseEventHandler(this.Form_MouseMove);
+        this.lbFileName.MouseUp += new MouseEventHandler(this.Form_MouseUp);
         // 
         // lbEvroviaWebSite
         // 
@@ -119,9 +119,9 @@ public sealed class UpdatePromptForm : Form
         this.lbEvroviaWebSite.TabStop = true;
         this.lbEvroviaWebSite.Text = StringTable.Get(-1820154069);
         this.lbEvroviaWebSite.VisitedLinkColor = Color.Red;
-        this.lbEvroviaWebSite.MouseClick += new MouseEventHandler(this.linkLabel1_MouseClick);
-        this.lbEvroviaWebSite.MouseEnter += new EventHandler(this.linkLabel1_MouseEnter);
-        this.lbEvroviaWebSite.MouseLeave += new EventHandler(this.linkLabel1_MouseLeave);
+        this.lbEvroviaWebSite.MouseClick += new MouseEventHandler(this.lbEvroviaWebSite_MouseClick);
+        this.lbEvroviaWebSite.MouseEnter += new EventHandler(this.lbEvroviaWebSite_MouseEnter);
+        this.lbEvroviaWebSite.MouseLeave += new EventHandler(this.lbEvroviaWebSite_MouseLeave);
         // 
         // okButton
         // 
@@ -179,37 +179,37 @@ public sealed class UpdatePromptForm : Form
         this.Controls.Add(this.cancelButton);
         this.Controls.Add(this.okButton);
         this.Controls.Add(this.lbEvroviaWebSite);
-        this.Controls.Add(this.lbFileSize);
+        this.Controls.Add(this.lbFileName);
         this.Controls.Add(this.titleButton);
         this.FormBorderStyle = FormBorderStyle.None;
         this.Icon = (Icon)resources.GetObject(StringTable.Get(-1820165187));
         this.Name = StringTable.Get(-1820154142);
         this.StartPosition = FormStartPosition.CenterScreen;
         this.Text = StringTable.Get(-1820154124);
-        this.MouseDown += new MouseEventHandler(this.DownFileSizeForm_MouseDown);
-        this.MouseMove += new MouseEventHandler(this.DownFileSizeForm_MouseMove);
-        this.MouseUp += new MouseEventHandler(this.DownFileSizeForm_MouseUp);
+        this.MouseDown += new MouseEventHandler(this.Form_MouseDown);
+        this.MouseMove += new MouseEventHandler(this.Form_MouseMove);
+        this.MouseUp += new MouseEventHandler(this.Form_MouseUp);
         this.ResumeLayout(false);
         this.PerformLayout();
     }
 
     #region Methods
 
-    private void linkLabel1_MouseClick(object sender, MouseEventArgs e)
+    private void lbEvroviaWebSite_MouseClick(object sender, MouseEventArgs e)
     {
         // The browser starts on a separate thread so the dialog stays responsive while it
         // launches.
-        Thread th = new Thread(new ThreadStart(OpenWebSite));
-        th.Start();
+        Thread thread = new Thread(new ThreadStart(OpenWebSite));
+        thread.Start();
     }
 
-    private void linkLabel1_MouseEnter(object sender, EventArgs e)
+    private void lbEvroviaWebSite_MouseEnter(object sender, EventArgs e)
     {
         this.lbEvroviaWebSite.LinkColor = Color.Purple;
         this.lbEvroviaWebSite.VisitedLinkColor = Color.Red;
     }
 
-    private void linkLabel1_MouseLeave(object sender, EventArgs e)
+    private void lbEvroviaWebSite_MouseLeave(object sender, EventArgs e)
     {
         this.lbEvroviaWebSite.LinkColor = Color.Goldenrod;
     }
@@ -218,7 +218,7 @@ public sealed class UpdatePromptForm : Form
     {
         this.okButton.BackgroundImage = AppResources.BGR_Button_On_Image;
         this.okButton.ForeColor = AppPaths.SelectedTextColor;
-        player.Play();
+        clickSound.Play();
     }
     private void okButton_MouseLeave(object sender, EventArgs e)
     {
@@ -230,7 +230,7 @@ public sealed class UpdatePromptForm : Form
     {
         this.cancelButton.BackgroundImage = AppResources.BGR_Button_On_Image;
         this.cancelButton.ForeColor = AppPaths.SelectedTextColor;
-        player.Play();
+        clickSound.Play();
     }
     private void cancelButton_MouseLeave(object sender, EventArgs e)
     {
@@ -238,7 +238,7 @@ public sealed class UpdatePromptForm : Form
         this.cancelButton.ForeColor = AppPaths.ButtonTextColor;
     }
 
-    private void DownFileSizeForm_MouseDown(object sender, MouseEventArgs e)
+    private void Form_MouseDown(object sender, MouseEventArgs e)
     {
         isMouseDown = true;
         // The press point is relative to the control that was pressed. Later moves come from the
@@ -246,7 +246,7 @@ public sealed class UpdatePromptForm : Form
         mouseDownPoint = new Point(e.X, e.Y);
     }
 
-    private void DownFileSizeForm_MouseMove(object sender, MouseEventArgs e)
+    private void Form_MouseMove(object sender, MouseEventArgs e)
     {
         if (isMouseDown)
         {
@@ -258,15 +258,15 @@ public sealed class UpdatePromptForm : Form
         }
     }
 
-    private void DownFileSizeForm_MouseUp(object sender, MouseEventArgs e)
+    private void Form_MouseUp(object sender, MouseEventArgs e)
     {
         if (isMouseDown)
             isMouseDown = false;
     }
-    private void ThemeChanged()
+    private void ApplyTheme()
     {
         // This replaces the designer colours with the current theme colours.
-        lbFileSize.ForeColor = AppPaths.TextColor;
+        lbFileName.ForeColor = AppPaths.TextColor;
         lbFileLength.ForeColor = AppPaths.TextColor;
         okButton.ForeColor = AppPaths.ButtonTextColor;
         cancelButton.ForeColor = AppPaths.ButtonTextColor;
