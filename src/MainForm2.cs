@@ -52,7 +52,7 @@ public sealed class MainForm2 : Form
     private ComboBox cmbColor2;
     private ComboBox cmbSide2;
     private Label lblWindowTitle;
-    private PictureBox panelBorderTop;
+    private PictureBox pbMapPreview;
     private ListBox lbMapList;
     private Label lblMaps;
     private Label lblSeparator;
@@ -79,7 +79,7 @@ public sealed class MainForm2 : Form
     private Label lblMapAuthor;
     private Label lblMapName;
     private Label lblMapCategory;
-    private ComboBox comboBoxLauncherMapSelectionCombo;
+    private ComboBox cmbMapCategory;
     private EntryComboBox cmbPlayerName8;
     private EntryComboBox cmbPlayerName7;
     private EntryComboBox cmbPlayerName6;
@@ -143,9 +143,9 @@ public sealed class MainForm2 : Form
 
         // Populate the map category combobox
 
-        comboBoxLauncherMapSelectionCombo.Items.Clear();
+        cmbMapCategory.Items.Clear();
         foreach (string category in AppData.MapCategories)
-            comboBoxLauncherMapSelectionCombo.Items.Add(category);
+            cmbMapCategory.Items.Add(category);
 
         // Set a default selection for some drop-downs
 
@@ -153,7 +153,7 @@ public sealed class MainForm2 : Form
         dropDownLimitFPS.SelectedIndex = 0;
         // This raises SelectedIndexChanged and so loads the map list. The categories must be added
         // first, and at least one must exist, or index 0 is out of range.
-        comboBoxLauncherMapSelectionCombo.SelectedIndex = 0;
+        cmbMapCategory.SelectedIndex = 0;
         dropDownRocketCam.SelectedIndex = 1;
         dropDownDirectX.SelectedIndex = 0;
 
@@ -232,7 +232,7 @@ public sealed class MainForm2 : Form
         cmbColor1 = new ComboBox();
         cmbSide1 = new ComboBox();
         lblWindowTitle = new Label();
-        panelBorderTop = new PictureBox();
+        pbMapPreview = new PictureBox();
         lbMapList = new ListBox();
         lblMaps = new Label();
         lblSeparator = new Label();
@@ -259,13 +259,13 @@ public sealed class MainForm2 : Form
         lblMapAuthor = new Label();
         lblMapName = new Label();
         lblMapCategory = new Label();
-        comboBoxLauncherMapSelectionCombo = new ComboBox();
+        cmbMapCategory = new ComboBox();
         lblNoMappackAiSettings = new Label();
         drpNoMappack = new ComboBox();
         pbTopBar = new PictureBox();
 
         panelPlayers.SuspendLayout();
-        ((ISupportInitialize)(panelBorderTop)).BeginInit();
+        ((ISupportInitialize)(pbMapPreview)).BeginInit();
         ((ISupportInitialize)(pbTopBar)).BeginInit();
         SuspendLayout();
         // 
@@ -1035,20 +1035,20 @@ public sealed class MainForm2 : Form
         lblWindowTitle.MouseMove += MouseMoveForm;
         lblWindowTitle.MouseUp += MouseUpForm;
         // 
-        // panelBorderTop
+        // pbMapPreview
         // 
-        panelBorderTop.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-        panelBorderTop.BackColor = Color.Black;
-        panelBorderTop.BorderStyle = BorderStyle.FixedSingle;
-        panelBorderTop.Location = new Point(453, 282);
-        panelBorderTop.Name = StringTable.Get(-1820194604);
-        panelBorderTop.Size = new Size(553, 349);
-        panelBorderTop.SizeMode = PictureBoxSizeMode.Zoom;
-        panelBorderTop.TabIndex = 2;
-        panelBorderTop.TabStop = false;
-        panelBorderTop.MouseDown += MouseDownForm;
-        panelBorderTop.MouseMove += MouseMoveForm;
-        panelBorderTop.MouseUp += MouseUpForm;
+        pbMapPreview.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+        pbMapPreview.BackColor = Color.Black;
+        pbMapPreview.BorderStyle = BorderStyle.FixedSingle;
+        pbMapPreview.Location = new Point(453, 282);
+        pbMapPreview.Name = StringTable.Get(-1820194604);
+        pbMapPreview.Size = new Size(553, 349);
+        pbMapPreview.SizeMode = PictureBoxSizeMode.Zoom;
+        pbMapPreview.TabIndex = 2;
+        pbMapPreview.TabStop = false;
+        pbMapPreview.MouseDown += MouseDownForm;
+        pbMapPreview.MouseMove += MouseMoveForm;
+        pbMapPreview.MouseUp += MouseUpForm;
         // 
         // lbMapList
         // 
@@ -1253,8 +1253,8 @@ public sealed class MainForm2 : Form
         btnStartGame.Text = "START GAME";
         btnStartGame.UseVisualStyleBackColor = true;
         btnStartGame.Click += StartGame;
-        btnStartGame.MouseEnter += EnterETBtn;
-        btnStartGame.MouseLeave += LeaveETBtn;
+        btnStartGame.MouseEnter += EnterStartGameBtn;
+        btnStartGame.MouseLeave += LeaveStartGameBtn;
         // 
         // btnEngine
         // 
@@ -1405,19 +1405,19 @@ public sealed class MainForm2 : Form
         lblMapCategory.MouseMove += MouseMoveForm;
         lblMapCategory.MouseUp += MouseUpForm;
         // 
-        // comboBoxLauncherMapSelectionCombo
+        // cmbMapCategory
         // 
-        comboBoxLauncherMapSelectionCombo.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-        comboBoxLauncherMapSelectionCombo.BackColor = Color.Black;
-        comboBoxLauncherMapSelectionCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-        comboBoxLauncherMapSelectionCombo.FlatStyle = FlatStyle.Flat;
-        comboBoxLauncherMapSelectionCombo.ForeColor = Color.Lime;
-        comboBoxLauncherMapSelectionCombo.FormattingEnabled = true;
-        comboBoxLauncherMapSelectionCombo.Location = new Point(317, 258);
-        comboBoxLauncherMapSelectionCombo.Name = StringTable.Get(-1820192086);
-        comboBoxLauncherMapSelectionCombo.Size = new Size(126, 21);
-        comboBoxLauncherMapSelectionCombo.TabIndex = 74;
-        comboBoxLauncherMapSelectionCombo.SelectedIndexChanged += SelectLauncherMapSelectionMap;
+        cmbMapCategory.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+        cmbMapCategory.BackColor = Color.Black;
+        cmbMapCategory.DropDownStyle = ComboBoxStyle.DropDownList;
+        cmbMapCategory.FlatStyle = FlatStyle.Flat;
+        cmbMapCategory.ForeColor = Color.Lime;
+        cmbMapCategory.FormattingEnabled = true;
+        cmbMapCategory.Location = new Point(317, 258);
+        cmbMapCategory.Name = StringTable.Get(-1820192086);
+        cmbMapCategory.Size = new Size(126, 21);
+        cmbMapCategory.TabIndex = 74;
+        cmbMapCategory.SelectedIndexChanged += MapCategoryChanged;
         // 
         // lblNoMappackAiSettings
         // 
@@ -1467,7 +1467,7 @@ public sealed class MainForm2 : Form
         Controls.Add(pbTopBar);
         Controls.Add(drpNoMappack);
         Controls.Add(lblNoMappackAiSettings);
-        Controls.Add(comboBoxLauncherMapSelectionCombo);
+        Controls.Add(cmbMapCategory);
         Controls.Add(lblMapCategory);
         Controls.Add(lblMapName);
         Controls.Add(lblMapAuthor);
@@ -1494,7 +1494,7 @@ public sealed class MainForm2 : Form
         Controls.Add(lblSeparator);
         Controls.Add(lblMaps);
         Controls.Add(lbMapList);
-        Controls.Add(panelBorderTop);
+        Controls.Add(pbMapPreview);
         Controls.Add(lblWindowTitle);
         Controls.Add(panelPlayers);
         ForeColor = Color.FromArgb(0, 185, 0);
@@ -1510,7 +1510,7 @@ public sealed class MainForm2 : Form
 
         panelPlayers.ResumeLayout(false);
         panelPlayers.PerformLayout();
-        ((ISupportInitialize)(panelBorderTop)).EndInit();
+        ((ISupportInitialize)(pbMapPreview)).EndInit();
         ((ISupportInitialize)(pbTopBar)).EndInit();
         ResumeLayout(false);
         PerformLayout();
@@ -1812,7 +1812,7 @@ public sealed class MainForm2 : Form
     /// <summary>
     /// Reloads the map list when the map category is changed.
     /// </summary>
-    private void SelectLauncherMapSelectionMap(object sender, EventArgs e)
+    private void MapCategoryChanged(object sender, EventArgs e)
     {
         LoadMapList();
     }
@@ -1834,7 +1834,7 @@ public sealed class MainForm2 : Form
         {
             // The filter uses the category text. A category with no maps leaves all three lists
             // empty.
-            if (map.Category != comboBoxLauncherMapSelectionCombo.Text)
+            if (map.Category != cmbMapCategory.Text)
                 continue;
 
             lbMapList.Items.Add(map.Name);
@@ -1862,13 +1862,13 @@ public sealed class MainForm2 : Form
         btnEngine.BackgroundImage = AppResources.ButtonBig;
     }
 
-    private void EnterETBtn(object sender, EventArgs e)
+    private void EnterStartGameBtn(object sender, EventArgs e)
     {
         btnStartGame.BackgroundImage = AppResources.ButtonBigHover;
         sndPlayer.Play();
     }
 
-    private void LeaveETBtn(object sender, EventArgs e)
+    private void LeaveStartGameBtn(object sender, EventArgs e)
     {
         btnStartGame.BackgroundImage = AppResources.ButtonBig;
     }
@@ -1896,11 +1896,11 @@ public sealed class MainForm2 : Form
         // ending "abc.xyz" keeps "abc.", so this fits three-letter extensions.
         previewPath = previewPath.Substring(0, previewPath.Length - 3) + StringTable.Get(-1820191210);
 
-        Image previousImage = panelBorderTop.Image;
+        Image previousImage = pbMapPreview.Image;
         if (File.Exists(AppPaths.GameDirectory + previewPath))
-            panelBorderTop.Image = Image.FromFile(AppPaths.GameDirectory + previewPath);
+            pbMapPreview.Image = Image.FromFile(AppPaths.GameDirectory + previewPath);
         else
-            panelBorderTop.Image = AppResources.NoPreview;
+            pbMapPreview.Image = AppResources.NoPreview;
 
         // Each preview is a new image, so the one it replaces is released with its file.
         if (previousImage != null)

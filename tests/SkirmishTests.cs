@@ -25,7 +25,7 @@ public class SkirmishTests
     {
         Ui.Run(() =>
         {
-            Control<ComboBox>("comboBoxLauncherMapSelectionCombo").SelectedItem = category;
+            Control<ComboBox>("cmbMapCategory").SelectedItem = category;
             ListBox maps = Control<ListBox>("lbMapList");
             maps.SelectedIndex = maps.Items.IndexOf(map);
         });
@@ -45,15 +45,15 @@ public class SkirmishTests
     public void CategoriesListTheirMapsWithNameAuthorAndPreview()
     {
         Open();
-        Assert.Equal(new[] { "Desert", "Snow" }, Ui.Run(() => Control<ComboBox>("comboBoxLauncherMapSelectionCombo").Items.Cast<string>().ToArray()));
+        Assert.Equal(new[] { "Desert", "Snow" }, Ui.Run(() => Control<ComboBox>("cmbMapCategory").Items.Cast<string>().ToArray()));
         Assert.Equal(new[] { "Dune", "Lost Oasis", "Oasis" }, Ui.Run(() => Control<ListBox>("lbMapList").Items.Cast<string>().ToArray()));
         Assert.Equal("-1820191175Dune", Ui.Run(() => Control<Label>("lblMapName").Text));
         Assert.Equal("-1820191224Sample", Ui.Run(() => Control<Label>("lblMapAuthor").Text));
-        Assert.Equal(64, Ui.Run(() => Control<PictureBox>("panelBorderTop").Image.Width));
+        Assert.Equal(64, Ui.Run(() => Control<PictureBox>("pbMapPreview").Image.Width));
 
         SelectMap("Snow", "Glacier");
         Assert.Equal(new[] { "Glacier", "Broken Ice" }, Ui.Run(() => Control<ListBox>("lbMapList").Items.Cast<string>().ToArray()));
-        Assert.Equal(553, Ui.Run(() => Control<PictureBox>("panelBorderTop").Image.Width));
+        Assert.Equal(553, Ui.Run(() => Control<PictureBox>("pbMapPreview").Image.Width));
     }
 
     [Fact]
