@@ -533,9 +533,9 @@ public sealed partial class MainForm : Form
     private void OnChatKeyPress(object sender, KeyPressEventArgs e)
     {
         if (chatInput.Text.Length < 1) return;
-        // 13 is Enter, and Handled stops the TextBox from processing the key. With an empty box
-        // the length check above returns first, so Enter does nothing.
-        if (e.KeyChar == 13)
+        // Handled stops the TextBox from processing the key. With an empty box the length check
+        // above returns first, so Enter does nothing.
+        if (e.KeyChar == (char)Keys.Enter)
         {
             e.Handled = true;
             SendChat(chatInput.Text);
