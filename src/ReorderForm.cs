@@ -231,18 +231,23 @@ public sealed class ReorderForm : Form
                 int index = AppPaths.SessionIndexList[i];
                 // Each item reads "Title (Type)". The OK handler matches this text to find the
                 // session.
-                this.listBox.Items.Add(
-                    AppPaths.Sessions[index].Title + " (" +
-                    AppPaths.Sessions[index].Type + ")");
+                this.listBox.Items.Add(ItemText(AppPaths.Sessions[index]));
             }
             else
             {
-                this.listBox.Items.Add(
-                    AppPaths.Sessions[i].Title + " (" +
-                    AppPaths.Sessions[i].Type + ")");
+                this.listBox.Items.Add(ItemText(AppPaths.Sessions[i]));
             }
         }
     }
+
+    /// <summary>
+    /// The list text of a session, "Title (Type)": Form_Load lists it and the OK handler matches it.
+    /// </summary>
+    private static string ItemText(SessionEntry session)
+    {
+        return session.Title + " (" + session.Type + ")";
+    }
+
     private void ApplyTheme()
     {
         ok.ForeColor = AppPaths.ButtonTextColor;
@@ -319,8 +324,7 @@ public sealed class ReorderForm : Form
                 // The item matches the session it was listed for, by the whole "Title (Type)" text
                 // that Form_Load writes, so a title may hold '(' and sessions that share a title
                 // are told apart by type. Each index is added once.
-                if (item == AppPaths.Sessions[j].Title + " (" + AppPaths.Sessions[j].Type + ")"
-                    && !AppPaths.SessionIndexList.Contains(j))
+                if (item == ItemText(AppPaths.Sessions[j]) && !AppPaths.SessionIndexList.Contains(j))
                 {
                     AppPaths.SessionIndexList.Add(j);
                     break;
